@@ -1,0 +1,42 @@
+using System;
+
+
+
+[System.Serializable]
+public partial class RandomAudio : UnityEngine.MonoBehaviour
+{
+	public RandomAudio()
+	{
+	}
+
+	public virtual void Start()
+	{
+		Sound = Sobj.audio;
+		InvokeRepeating("Move",2,seconds);
+	}
+
+	public virtual void OnCollisionEnter2D(UnityEngine.Collision2D collision)
+	{
+		isGround = true;
+		var __0 = this.transform.localEulerAngles;
+		
+		__0.z = 0;
+		this.transform.localEulerAngles = __0;
+	}
+
+	public virtual void Update()
+	{
+		// Above 0.7 replays every frame until Move draws a lower number.
+		if(!(randomNumber <= 0.7f)) Sound.Play();
+	}
+
+	public virtual void Move()
+	{
+		// Only the draw happens here; no hop or spin.
+		randomNumber = UnityEngine.Random.Range(0f,1f);
+	}
+
+	public virtual void Main()
+	{
+	}
+}
