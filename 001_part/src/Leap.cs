@@ -5,6 +5,10 @@ using System;
 [System.Serializable]
 public partial class Leap : UnityEngine.MonoBehaviour
 {
+	public float seconds;
+	public bool isGround;
+	public float randomNumber;
+
 	public Leap()
 	{
 	}

@@ -5,6 +5,12 @@ using System;
 [System.Serializable]
 public partial class LeapAudio : UnityEngine.MonoBehaviour
 {
+	public float seconds;
+	public bool isGround;
+	public float randomNumber;
+	public UnityEngine.AudioSource Sound;
+	public UnityEngine.GameObject Sobj;
+
 	public LeapAudio()
 	{
 	}

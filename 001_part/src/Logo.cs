@@ -5,6 +5,10 @@ using System;
 [System.Serializable]
 public partial class Logo : UnityEngine.MonoBehaviour
 {
+	public float myTime;
+	public float timeLength;
+	public string nextLevel;
+
 	public Logo()
 	{
 		timeLength = 1.5f;

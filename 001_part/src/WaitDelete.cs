@@ -5,6 +5,9 @@ using System;
 [System.Serializable]
 public partial class WaitDelete : UnityEngine.MonoBehaviour
 {
+	public float myTime;
+	public float timeLength;
+
 	public WaitDelete()
 	{
 		timeLength = 1.5f;

@@ -1,0 +1,36 @@
+using UnityEngine;
+
+/// <summary>
+/// First snack dish button, costing 15 coins and loading gameplay5. buildSnacks reads the static flag a there.
+/// </summary>
+public class SnacksUI : MonoBehaviour {
+public GameObject wenben;
+public GameObject Win1;
+public GameObject black;
+GameObject Loading;
+
+public static bool a = false;
+	// Use this for initialization
+	void Start () {
+	a = false;
+	Loading = GameObject.Find("loading");
+	}
+	
+	void OnMouseDown(){
+	// Greater than 14 means at least 15, so the balance never goes negative.
+	if(Money.m>14)
+	{
+	Loading.renderer.enabled = true;
+	black.renderer.enabled = true;
+	Application.LoadLevel("gameplay5");
+	a = true;
+	Money.m-=15;
+	wenben.GetComponent<TextMesh>().text = Money.m.ToString();
+	}else{
+	Win1.transform.position = new Vector3(0f,0f,0f);
+	black.renderer.enabled = true;
+	}
+	}
+	void Update () {
+	}
+}
