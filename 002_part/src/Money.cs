@@ -13,7 +13,12 @@ public class Money : MonoBehaviour {
     }
     void Update()
     {
-        
+        // A tap on the guiLing (归零) button takes the balance back to zero once.
+        if (guiLingMoney.guiLingA)
+        {
+            m = 0;
+            guiLingMoney.guiLingA = false;
+        }
         GetComponent<TextMesh>().text = Money.m.ToString();
         // Saved every frame, so any change to m persists.
         PlayerPrefs.SetInt("Player Score", Money.m);
