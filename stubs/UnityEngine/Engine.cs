@@ -86,13 +86,16 @@ namespace UnityEngine
 		}
 	}
 
+	// OnGUI draws anew each frame: a line is printed for what was not on the screen in the last frame.
 	public static class GUI
 	{
 		public static Color color = new Color(1f, 1f, 1f, 1f);
+		internal static HashSet<string> shown = new HashSet<string>(), drawing = new HashSet<string>();
 
 		public static void DrawTexture(Rect position, Texture image)
 		{
-			Scene.Print("draw: " + (image != null ? image.name : "nothing") + " at " + position);
+			string line = "draw: " + (image != null ? image.name : "nothing") + " at " + position;
+			if (drawing.Add(line) && !shown.Contains(line)) Scene.Print(line);
 		}
 	}
 }

@@ -92,6 +92,8 @@ namespace UnityEngine
 				else if (c.frame < frame && Time.time >= c.due) c.Step();
 			}
 			foreach (MonoBehaviour b in Live()) Call(b, "OnGUI");
+			(GUI.shown, GUI.drawing) = (GUI.drawing, GUI.shown);
+			GUI.drawing.Clear();
 			foreach (Object o in destroying.ToArray()) Remove(o);
 			destroying.Clear();
 			if (levelToLoad != null)
@@ -120,6 +122,7 @@ namespace UnityEngine
 			Application.loadedLevelName = "";
 			PlayerPrefs.DeleteAll();
 			AudioListener.pause = false;
+			GUI.shown.Clear();
 		}
 
 		static List<MonoBehaviour> Live()
