@@ -41,6 +41,13 @@ public abstract class Play
 		return speaker;
 	}
 
+	// Adds the game's behaviour of that name, as a scene that lists it would.
+	protected static Component Add(GameObject target, string type)
+	{
+		Type behaviour = typeof(Money).Assembly.GetType(type);
+		return (Component)typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(behaviour).Invoke(target, null);
+	}
+
 	protected static void Tap(GameObject target)
 	{
 		Scene.Tap(target);
