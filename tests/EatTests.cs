@@ -83,6 +83,7 @@ public class EatTests : Play
 		Assert.NotNull(GameObject.Find("cover"));
 		bg.a = 1f;
 		Scene.Frame();
+		Scene.Frame();
 		Assert.Equal(1, Heard("dong"));
 		Assert.Null(GameObject.Find("cover"));
 	}

@@ -58,13 +58,18 @@ public class StartTests : Play
 		Scene.Run(2.5f, 0.5f);
 		Assert.Equal(2f, leap.rigidbody2D.velocity.y);
 		Assert.InRange(random.randomNumber, 0f, 1f);
+		leap.Sobj.audio.clip = new AudioClip { name = "song", length = 2f };
+		random.Sobj.audio.clip = new AudioClip { name = "call", length = 2f };
 		leap.randomNumber = random.randomNumber = 0.71f;
-		Scene.Frame(0.5f);
+		Scene.Run(1.5f, 0.5f);
 		Assert.Equal(1, Heard("song"));
 		Assert.Equal(1, Heard("call"));
+		Scene.Run(1f, 0.5f);
+		Assert.Equal(2, Heard("song"));
+		Assert.Equal(2, Heard("call"));
 		leap.randomNumber = random.randomNumber = 0.7f;
-		Scene.Frame(0.5f);
-		Assert.Equal(1, Heard("song"));
-		Assert.Equal(1, Heard("call"));
+		Scene.Run(2.5f, 0.5f);
+		Assert.Equal(2, Heard("song"));
+		Assert.Equal(2, Heard("call"));
 	}
 }

@@ -47,9 +47,9 @@ public partial class LeapAudio : UnityEngine.MonoBehaviour
 				this.transform.localEulerAngles = __4;
 			}
 		}
-		// Plays every frame while randomNumber stays above 0.7, so roughly 30% of hops trigger
-		// sound until the next draw.
-		if(!(randomNumber <= 0.7f)) Sound.Play();
+		// Plays, without restarting, while randomNumber stays above 0.7, so roughly 30% of hops
+		// trigger sound until the next draw.
+		if(!(randomNumber <= 0.7f) && !Sound.isPlaying) Sound.Play();
 	}
 
 	public virtual void Move()

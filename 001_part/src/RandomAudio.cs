@@ -32,8 +32,8 @@ public partial class RandomAudio : UnityEngine.MonoBehaviour
 
 	public virtual void Update()
 	{
-		// Above 0.7 replays every frame until Move draws a lower number.
-		if(!(randomNumber <= 0.7f)) Sound.Play();
+		// Above 0.7 the sound plays through, again as it ends, until Move draws a lower number.
+		if(!(randomNumber <= 0.7f) && !Sound.isPlaying) Sound.Play();
 	}
 
 	public virtual void Move()

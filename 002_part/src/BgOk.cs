@@ -15,11 +15,12 @@ public class BgOk : MonoBehaviour
 	
     void Update()
     {
-        // This is an exact float match. While a stays 1, Play and Destroy repeat every frame.
+        // This is an exact float match; a is cleared so Play and Destroy happen once.
         if (a == 1f)
         {
 			dong.Play();
             Destroy(obj);
+            a = 0f;
         }
     }
 }

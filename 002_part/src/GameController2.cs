@@ -97,12 +97,12 @@ public class GameController2 : MonoBehaviour {
 		}else{
 			baoZi_animator.SetBool("s5-",false);
 		}
-		if(PlayScore.playScore>5&&PlayScore.playScore<20&&PlayScore.playScore<HS){
+		if(PlayScore.playScore>=5&&PlayScore.playScore<20&&PlayScore.playScore<HS){
 			baoZi_animator.SetBool("s5+",true);
 		}else{
 			baoZi_animator.SetBool("s5+",false);
 		}
-		if(PlayScore.playScore>20&&PlayScore.playScore<HS){
+		if(PlayScore.playScore>=20&&PlayScore.playScore<HS){
 			baoZi_animator.SetBool("s20+",true);
 		}else{
 			baoZi_animator.SetBool("s20+",false);

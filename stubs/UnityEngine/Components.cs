@@ -103,6 +103,7 @@ namespace UnityEngine
 
 	public class AudioClip : Object
 	{
+		public float length;
 	}
 
 	public class AudioListener : Behaviour
@@ -112,14 +113,20 @@ namespace UnityEngine
 	}
 
 	// Silent while disabled or while AudioListener.pause is set; otherwise prints the sound heard.
+	// A played clip counts as playing until its length has passed.
 	public class AudioSource : Behaviour
 	{
 		public AudioClip clip;
-		public bool isPlaying;
+		float end = -1f;
+
+		public bool isPlaying
+		{
+			get { return Time.time < end; }
+		}
 
 		public void Play()
 		{
-			if (Heard(clip)) isPlaying = true;
+			if (Heard(clip)) end = Time.time + (clip != null ? clip.length : 0f);
 		}
 
 		public void PlayOneShot(AudioClip clip)
